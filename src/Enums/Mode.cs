@@ -4,11 +4,12 @@
 using System.Text.Json.Serialization;
 namespace XSettings.Generated.Enums;
 
+[JsonConverter(typeof(JsonStringEnumConverter<Mode>))]
 public enum Mode {
-    [JsonPropertyName("test")]
+    [JsonStringEnumMemberName("test")]
     Test,
-    [JsonPropertyName("live")]
+    [JsonStringEnumMemberName("live")]
     Live,
-    [JsonPropertyName("sandbox")]
+    [JsonStringEnumMemberName("sandbox")]
     Sandbox
 }
