@@ -43,14 +43,9 @@ public sealed class InMemorySettingsClient : ISettingsClient
             return Task.FromResult(new SettingsResult<TModel>(false, default));
         }
 
-        var merged = new JsonObject();
-        if (mergeHierarchy && _documents.TryGetValue((featureName, version, "default", ""), out var defaults))
-        {
-            foreach (var (key, value) in defaults)
-            {
-                merged[key] = value?.DeepClone();
-            }
-        }
+        var merged = mergeHierarchy && _documents.TryGetValue((featureName, version, "default", ""), out var defaults)
+            ? defaults.DeepClone().AsObject()
+            : new JsonObject();
 
         foreach (var (key, value) in document)
         {
